@@ -200,7 +200,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool HasValidLicense  {
-            get { return (FindSetting<int>("HasValidLicense")) != 0 ? true : false; }
+            get { return FindSetting<int>("HasValidLicense") != 0; }
         }
         /// <summary>
         /// The VDA license server port. Read during registration.
@@ -369,7 +369,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool InHighAvailabilityMode  {
-            get { return (FindSetting<int>("InHighAvailabilityMode")) != 0 ? true : false; }
+            get { return FindSetting<int>("InHighAvailabilityMode") != 0; }
         }
         /// <summary>
         /// HA MAT file absolute path. Read during registration.
@@ -408,7 +408,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool RemoteFxEnable  {
-            get { return (FindSetting<int>("RemoteFxEnable")) != 0 ? true : false; }
+            get { return FindSetting<int>("RemoteFxEnable") != 0; }
         }
         /// <summary>
         /// CloudBridge Plugin version by which VDA connects to the Controller or NetScaler Gateway. Read during registration.
@@ -499,7 +499,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool ImageOutOfDate  {
-            get { return (FindSetting<int>("ImageOutOfDate")) != 0 ? true : false; }
+            get { return FindSetting<int>("ImageOutOfDate") != 0; }
         }
         /// <summary>
         /// The last-known VDA Broker version. Read during registration.
@@ -616,7 +616,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool PreviousHasValidLicense  {
-            get { return (FindSetting<int>("PreviousHasValidLicense")) != 0 ? true : false; }
+            get { return FindSetting<int>("PreviousHasValidLicense") != 0; }
         }
         /// <summary>
         /// The last-known VDA license server port. Read during last-known registration.
@@ -811,7 +811,7 @@ namespace Obrotro.ICA {
             SecureDefault = false
         )]
         public bool PreviousImageOutOfDate  {
-            get { return (FindSetting<int>("PreviousImageOutOfDate")) != 0 ? true : false; }
+            get { return FindSetting<int>("PreviousImageOutOfDate") != 0; }
         }
         /// <summary>
         /// The last-known VDA site FQDN. Read during last-known registration.
